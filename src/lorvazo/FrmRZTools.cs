@@ -28,7 +28,7 @@ namespace lorvazo
 
             try
             {
-                 OBDENOR.BLL.Users BU = new OBDENOR.BLL.Users();
+                 JTS.BLL.Users BU = new JTS.BLL.Users();
 
                     // The duplicate check uses the trimmed text, while the fields below take the
                     // untrimmed text.
@@ -101,7 +101,7 @@ namespace lorvazo
             
             try
             {
-                OBDENOR.DataAccess.users DU = new OBDENOR.DataAccess.users();
+                JTS.DataAccess.users DU = new JTS.DataAccess.users();
                 
                 // Only the first table of the returned DataSet is bound to the grid.
                 this.dgv_qtid.DataSource =DU.GetListByPage(fldName,where,Group, 1, pageCurrent ).Tables[0];

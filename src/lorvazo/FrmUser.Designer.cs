@@ -223,6 +223,8 @@ namespace lorvazo
             this.dgv.RowTemplate.Height = 23;
             this.dgv.Size = new System.Drawing.Size(722, 378);
             this.dgv.TabIndex = 0;
+            this.dgv.CellMouseEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgv_CellMouseEnter);
+            this.dgv.CellMouseLeave += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgv_CellMouseLeave);
             // 
             // 选择
             // 

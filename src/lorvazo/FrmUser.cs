@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using LTP.SQLServerDAL;
 using lorvazo;
-using Excel = Microsoft.Office.Interop.Excel;
 
 namespace lorvazo
 {

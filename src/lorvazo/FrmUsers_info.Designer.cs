@@ -615,7 +615,7 @@ namespace lorvazo
         FrmRZUser fmrzusers=new FrmRZUser();
 
         Membership.Model.users_info M_users_info = new Membership.Model.users_info();
-        OBDENOR.BLL.users_info B_users_info = new OBDENOR.BLL.users_info();
+        JTS.BLL.users_info B_users_info = new JTS.BLL.users_info();
 
         public FrmUsers_info(FrmRZUser f ,TabControl t)
         {

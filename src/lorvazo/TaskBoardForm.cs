@@ -27,6 +27,10 @@ namespace lorvazo
         public TaskBoardForm()
         {
             InitializeComponent();
+            // Mono rebinds a grid when its handle is created, which drops the hidden 账号 column:
+            // create both handles before the grids are loaded.
+            IntPtr handle = dgv_xlrw.Handle;
+            handle = dgv_myxlrw.Handle;
             // The operator is set up completely, with message, work delegate and completion
             // handler, before Start is called.
             waiting.ProcessOperator po = new waiting.ProcessOperator();
@@ -163,16 +167,7 @@ namespace lorvazo
 
                 this.dgv_myxlrw.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.DisplayedCells;//自动调整列宽度
                 this.dgv_myxlrw.RowHeadersVisible = false;//隐藏首排空列header
-                dgv_myxlrw.Columns[9].Visible = false;//隐藏
-                for (int i = 0; i < dgv_myxlrw.Rows.Count; i++)
-                {
-
-                    if (dgv_myxlrw.Rows[i].Cells[9].Value.ToString() == CPublic.M_users.userName)
-                    {
-                        MessageBox.Show(dgv_myxlrw.Rows[i].Cells[0].Value.ToString());
-                        dgv_myxlrw.Rows[i].Cells[0].Value = "";
-                    }
-                }
+                dgv_myxlrw.Columns[8].Visible = false;//隐藏
             }
             catch (Exception sqlerr)
             {
@@ -224,7 +219,6 @@ namespace lorvazo
                     Point _Point4 = new Point(_TabRect.X + _TabRect.Width - 3, _TabRect.Y + 3);
                     e.Graphics.DrawLine(_RedPen, _Point3, _Point4);
                 }
-                e.Graphics.Dispose();
             }
             catch (Exception)
             { }
@@ -381,6 +375,7 @@ namespace lorvazo
             this.dgv_xlrw.RowTemplate.Height = 23;
             this.dgv_xlrw.Size = new System.Drawing.Size(818, 428);
             this.dgv_xlrw.TabIndex = 0;
+            this.dgv_xlrw.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgv_xlrw_CellClick);
             // 
             // info
             // 
@@ -460,8 +455,8 @@ namespace lorvazo
             string columnName = dgv_xlrw.Columns[e.ColumnIndex].Name;
             switch (columnName)
             {
-                case "edit":
-                    open_info(dgv_xlrw.Rows[dgv_xlrw.CurrentCell.RowIndex].Cells["编号"].Value.ToString(),Convert.ToInt32(dgv_xlrw.Rows[dgv_xlrw.CurrentCell.RowIndex].Cells["id"].Value.ToString()));
+                case "info":
+                    open_info("任务",Convert.ToInt32(dgv_xlrw.Rows[dgv_xlrw.CurrentCell.RowIndex].Cells["单号"].Value.ToString()));
                     break;
                
                 
