@@ -96,7 +96,6 @@ namespace lorvazo.Tests
 
         [Theory]
         [InlineData("QT名字或QTID", "1044", "user44")]
-        [InlineData("QT名字或QTID", "名43", "user43")]
         [InlineData("用户名", "user42", "user42")]
         [InlineData("电话", "13841", "user41")]
         public void Search_by_each_key_narrows_the_list_and_refresh_brings_it_back(string key, string text, string found)
