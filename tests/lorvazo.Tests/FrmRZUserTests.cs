@@ -32,11 +32,6 @@ namespace lorvazo.Tests
             return (FrmUsers_info)tabs.SelectedTab.Controls[0];
         }
 
-        T Box<T>(FrmUsers_info info, string name)
-        {
-            return Ui.Get<T>(info, name);
-        }
-
         [Fact]
         public void Records_are_listed_20_a_page_newest_step_first_and_open_in_a_tab()
         {
@@ -62,19 +57,19 @@ namespace lorvazo.Tests
         public void A_record_shows_its_fields_pictures_and_recall_state()
         {
             var info = Open(1);
-            Assert.Equal("5、等待审核和修改QT名片", Box<ComboBox>(info, "dongzuo").Text);
-            Assert.Equal(new System.DateTime(2026, 1, 2), System.Convert.ToDateTime(Box<TextBox>(info, "dongzuo_time").Text));
-            Assert.Equal("300", Box<TextBox>(info, "zz_money").Text);
+            Assert.Equal("5、等待审核和修改QT名片", Ui.Get<ComboBox>(info, "dongzuo").Text);
+            Assert.Equal(new System.DateTime(2026, 1, 2), System.Convert.ToDateTime(Ui.Get<TextBox>(info, "dongzuo_time").Text));
+            Assert.Equal("300", Ui.Get<TextBox>(info, "zz_money").Text);
             Assert.Equal("张24|李四|1024|张24|qq24|13824|ww24|zfb24|shop24|地址24|服装|广东|广州|名24", string.Join("|",
-                new[] { "zz_zfb", "jsr", "qtid", "realname", "qq", "phone", "wangwang", "zfb", "dpwz", "realdz", "lm", "sheng", "dq", "nc" }.Select(n => Box<TextBox>(info, n).Text)));
-            Assert.Equal("1024 → 【名24】服装【广东广州】", Box<TextBox>(info, "qt_mp").Text);
-            Assert.True(new[] { "hk_img", "sfz_z_img", "sfz_f_img", "mjzx_img", "cft_img" }.All(n => Box<Button>(info, n).Enabled));
-            Assert.False(Box<Button>(info, "btn_hs").Enabled);
+                new[] { "zz_zfb", "jsr", "qtid", "realname", "qq", "phone", "wangwang", "zfb", "dpwz", "realdz", "lm", "sheng", "dq", "nc" }.Select(n => Ui.Get<TextBox>(info, n).Text)));
+            Assert.Equal("1024 → 【名24】服装【广东广州】", Ui.Get<TextBox>(info, "qt_mp").Text);
+            Assert.True(new[] { "hk_img", "sfz_z_img", "sfz_f_img", "mjzx_img", "cft_img" }.All(n => Ui.Get<Button>(info, n).Enabled));
+            Assert.False(Ui.Get<Button>(info, "btn_hs").Enabled);
 
             var other = Open(0);
-            Assert.Equal("", Box<TextBox>(other, "zz_money").Text);
-            Assert.True(Box<Button>(other, "btn_hs").Enabled);
-            Assert.DoesNotContain(new[] { "hk_img", "sfz_z_img", "sfz_f_img", "mjzx_img", "cft_img" }, n => Box<Button>(other, n).Enabled);
+            Assert.Equal("", Ui.Get<TextBox>(other, "zz_money").Text);
+            Assert.True(Ui.Get<Button>(other, "btn_hs").Enabled);
+            Assert.DoesNotContain(new[] { "hk_img", "sfz_z_img", "sfz_f_img", "mjzx_img", "cft_img" }, n => Ui.Get<Button>(other, n).Enabled);
             list.Dispose();
         }
 
@@ -122,8 +117,8 @@ namespace lorvazo.Tests
         public void Passing_saves_the_edited_fields_with_the_next_step(string button, string message, string step)
         {
             var info = Open(1);
-            Box<TextBox>(info, "realname").Text = "张三丰";
-            Box<TextBox>(info, "zz_money").Text = "200";
+            Ui.Get<TextBox>(info, "realname").Text = "张三丰";
+            Ui.Get<TextBox>(info, "zz_money").Text = "200";
             Assert.Equal(new[] { message }, Ui.Answer(() => Ui.Click(info, button), DialogResult.OK));
             Assert.Equal("张三丰|200|" + step, Ui.Sql("select concat_ws('|', realname, zz_money, dongzuo) from users_info where qtid='1024'"));
             list.Dispose();
@@ -133,15 +128,15 @@ namespace lorvazo.Tests
         public void Failing_needs_a_reason_then_saves_step_and_reason_and_reloads()
         {
             var info = Open(1);
-            Box<ComboBox>(info, "dongzuo").SelectedIndex = 2;
+            Ui.Get<ComboBox>(info, "dongzuo").SelectedIndex = 2;
             Assert.Equal(new[] { "未通过原因必须填写！" }, Ui.Answer(() => Ui.Click(info, "nopass"), DialogResult.OK));
             Assert.Equal("5、等待审核和修改QT名片", Ui.Sql("select dongzuo from users_info where qtid='1024'"));
 
-            Box<RichTextBox>(info, "jg_msg").Text = "照片不清楚";
-            Box<TextBox>(info, "qq").Text = "777";
+            Ui.Get<RichTextBox>(info, "jg_msg").Text = "照片不清楚";
+            Ui.Get<TextBox>(info, "qq").Text = "777";
             Assert.Equal(new[] { "设置成功!" }, Ui.Answer(() => Ui.Click(info, "nopass"), DialogResult.OK));
             Assert.Equal("4、填写认证资料|照片不清楚|777", Ui.Sql("select concat_ws('|', dongzuo, jg_msg, qq) from users_info where qtid='1024'"));
-            Assert.Equal("4、填写认证资料", Box<ComboBox>(info, "dongzuo").Text);
+            Assert.Equal("4、填写认证资料", Ui.Get<ComboBox>(info, "dongzuo").Text);
             list.Dispose();
         }
 
@@ -150,7 +145,7 @@ namespace lorvazo.Tests
         {
             var info = Open(1);
             Ui.Click(info, "btn_scfksm");
-            Assert.Equal("1024优优李四", Box<TextBox>(info, "zz_bzsm").Text);
+            Assert.Equal("1024优优李四", Ui.Get<TextBox>(info, "zz_bzsm").Text);
             list.Dispose();
         }
 
