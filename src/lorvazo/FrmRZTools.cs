@@ -104,6 +104,8 @@ namespace lorvazo
                 JTS.DataAccess.users DU = new JTS.DataAccess.users();
                 
                 // Only the first table of the returned DataSet is bound to the grid.
+                // Mono throws when a grid with its add-new row is bound again while it sizes by displayed cells.
+                this.dgv_qtid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.None;
                 this.dgv_qtid.DataSource =DU.GetListByPage(fldName,where,Group, 1, pageCurrent ).Tables[0];
                 this.dgv_qtid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.DisplayedCells;
             }

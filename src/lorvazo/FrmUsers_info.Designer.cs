@@ -991,6 +991,8 @@ namespace lorvazo
                 string zh = "update users set useremail=@qtid,username=@qtid,userpassword=@qtid where qtid=@qtid";
                 SqlParameter[] parameters = { new SqlParameter("@qtid", (object)M_users_info.qtid ?? DBNull.Value) };
                 LTP.SQLServerDAL.DbHelperSQL.ExecuteSql(zh, parameters);
+                // Under Mono the focus must leave the tab before it is removed.
+                this.tab.Focus();
                 this.tab.TabPages.Remove(tab.SelectedTab);
                 fmrzusers.rz_users_data(1);
                 MessageBox.Show("回收成功");

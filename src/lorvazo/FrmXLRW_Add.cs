@@ -75,6 +75,8 @@ namespace lorvazo
                     DbHelperSQL.ExecuteSql("insert into xlrw (dan_qtinfo,dan_dian,dan_money,dan_dq,dan_sj_time,dan_xj_time,dan_sx,dan_msg,dan_username,dan_status)"
                         + " values (@dan_qtinfo,@dan_dian,@dan_money,@dan_dq,@dan_sj_time,@dan_xj_time,@dan_sx,@dan_msg,@dan_username,1)", parameters);
                     MessageBox.Show("发布成功！");
+                    // Under Mono the focus must leave the tab before it is removed.
+                    tab.Focus();
                     tab.TabPages.Remove((TabPage)this.Parent);
                 }
                 else

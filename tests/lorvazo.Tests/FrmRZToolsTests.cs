@@ -39,6 +39,7 @@ namespace lorvazo.Tests
         [Fact]
         public void Add_stores_a_member_named_by_the_QTID_and_lists_it()
         {
+            Ui.Sql("insert into users (username, useremail, qtid) values ('10000', '10000', '10000')");
             using (var form = Open())
             {
                 Ui.Get<TextBox>(form, "txt_qtid").Text = "10086";
@@ -46,8 +47,7 @@ namespace lorvazo.Tests
                 Assert.Equal(new[] { "添加成功！" }, shown);
                 Assert.Equal("10086|10086|10086|10086|10086|10086|admin|1|0",
                     Ui.Sql("select concat_ws('|', userpassword, useremail, userphone, referrer, qtname, qtid, gl, userlevel, userstatus) from users where username='10086'"));
-                var table = (DataTable)Ui.Get<DataGridView>(form, "dgv_qtid").DataSource;
-                Assert.Equal("10086", table.Rows[0]["qtid"]);
+                Assert.Equal("10086", Ui.Get<DataGridView>(form, "dgv_qtid").Rows[0].Cells["qtid"].Value);
             }
         }
 

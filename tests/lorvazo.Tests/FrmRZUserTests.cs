@@ -154,6 +154,7 @@ namespace lorvazo.Tests
         {
             Ui.Click(list, "btn_xyy");
             var info = Open(0);
+            Ui.Get<Button>(info, "btn_hs").Focus();
             var shown = Ui.Answer(() => Ui.Click(info, "btn_hs"));
             Assert.Equal(new[] { "確定要回收QTID吗？", "回收成功" }, shown);
             Assert.Equal(0L, Ui.Sql("select count(*) from users_info where qtid='1005'"));

@@ -97,6 +97,7 @@ namespace lorvazo.Tests
             Ui.Get<TextBox>(add, "txt_sx").Text = "3小时";
             Ui.Get<TextBox>(add, "txt_xj_time").Text = System.DateTime.Now.AddDays(2).ToString();
             Ui.Get<TextBox>(add, "txt_msg").Text = "晒图";
+            Ui.Get<Button>(add, "btn_save").Focus();
             Assert.Equal(new[] { "发布成功！" }, Ui.Answer(() => Ui.Click(add, "btn_save"), DialogResult.OK));
             Assert.Equal(2, tabs.TabCount);
             Assert.Equal("管理员|4|19.90|深圳|3小时|晒图|admin|1", Ui.Sql("select concat_ws('|', dan_qtinfo, dan_dian, dan_money, dan_dq, dan_sx, dan_msg, dan_username, dan_status) from xlrw where id = 8"));
