@@ -40,9 +40,9 @@ namespace lorvazo
                     }
 
 
-                    // The same input fills name, password, e-mail, phone, referrer and display
-                    // name. The grid's userEmail=qtid filter finds a record because its e-mail
-                    // equals its qtid.
+                    // The same input fills name, e-mail, phone, referrer and display name; the
+                    // password is random, as the QTID is public. The grid's userEmail=qtid filter
+                    // finds a record because its e-mail equals its qtid.
                     Membership.Model.users users = new Membership.Model.users();
                     users.Remark = "";
                     users.Address = "认证添加";
@@ -64,7 +64,7 @@ namespace lorvazo
                     users.userLevel = 1;
                     users.userMoney = 0;
                     users.userName = txt_qtid.Text.ToString();
-                    users.userPassword = txt_qtid.Text.ToString();
+                    users.userPassword = Guid.NewGuid().ToString("N");
                     users.userPhone = txt_qtid.Text.ToString();
                     users.userStatus = 0;
                     users.WCRWNum = 0;

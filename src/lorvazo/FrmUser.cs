@@ -34,6 +34,8 @@ namespace lorvazo
             po.MessageInfo = "正在执行中。。。。。。";
             po.BackgroundWork = new System.Action(Do);
             po.BackgroundWorkerCompleted += new EventHandler<waiting.BackgroundWorkerEventArgs>(process_BackgroundWorkerCompleted);
+            // Do hands upPage to this window's thread, which needs the window's handle.
+            IntPtr handle = this.Handle;
             po.Start();
 
         }
@@ -57,7 +59,8 @@ namespace lorvazo
         }
         private void Do()
         {
-            upPage(dgv);
+            // upPage sets the grid and the page controls, so it runs on the thread that made them.
+            this.Invoke(new System.Action(delegate { upPage(dgv); }));
         }
         public void upPage(DataGridView dgv)
         {
@@ -334,8 +337,9 @@ namespace lorvazo
                 }
 
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -378,6 +382,11 @@ namespace lorvazo
                             string qtid = dgv.Rows[i].Cells["QTID"].Value.ToString();
                             int level = int.Parse(dgv.Rows[i].Cells["级别"].Value.ToString());
                             string update_str = "";
+                            if (level > Convert.ToInt32(CPublic.M_users.userLevel))
+                            {
+                                MessageBox.Show("用户" + user + "的级别不能高于你的级别！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                continue;
+                            }
 
                             if (Convert.ToInt32(CPublic.M_users.userLevel) > 3)
                             {
@@ -417,8 +426,9 @@ namespace lorvazo
                 }
 
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -519,13 +529,16 @@ namespace lorvazo
                 }
 
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
 
         private void tscbPage_SelectedIndexChanged(object sender, EventArgs e)
         {
+            page = int.Parse(tscbPage.Text.ToString());
+            tslPage.Text = page.ToString();
             start = (count * (int.Parse(tscbPage.Text.ToString()) - 1)) + 1;
             if (int.Parse(tscbPage.Text.ToString()) == pageall)
             {
@@ -593,8 +606,9 @@ namespace lorvazo
                 }
 
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -647,8 +661,9 @@ namespace lorvazo
                 }
 
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -675,6 +690,7 @@ namespace lorvazo
         }
         public static bool Import(string filePath)
         {
+            System.Data.OleDb.OleDbConnection objConn = null;
             try
             {
                 string s = "";
@@ -687,7 +703,7 @@ namespace lorvazo
                 JTS.BLL.users_info b_info = new JTS.BLL.users_info();
 
                 string conn = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + filePath + ";Extended Properties=Excel 8.0;";
-                System.Data.OleDb.OleDbConnection objConn = new System.Data.OleDb.OleDbConnection(conn);
+                objConn = new System.Data.OleDb.OleDbConnection(conn);
 
                 objConn.Open();
                 System.Data.OleDb.OleDbCommand objCmd = objConn.CreateCommand();
@@ -705,7 +721,7 @@ namespace lorvazo
                         qtid = s.Substring(0, s.IndexOf("→")).Trim();
                         if (s.IndexOf("【") > 0 && s.IndexOf("】") > 0)
                         {
-                            user = s.Substring(s.IndexOf("【") + 1, 2);
+                            user = s.Substring(s.IndexOf("【") + 1, s.IndexOf("】") - s.IndexOf("【") - 1);
                             try
                             {
                                 model.Remark = dr[1].ToString(); ;
@@ -791,6 +807,13 @@ namespace lorvazo
             {
                 MessageBox.Show(ex.Message);
                 return false;
+            }
+            finally
+            {
+                if (objConn != null)
+                {
+                    objConn.Close();
+                }
             }
         }
 

@@ -735,14 +735,15 @@ namespace lorvazo
         #endregion
 
         #region 显示图片
+        // One viewer is open at a time: an open one is closed, so that the clicked picture shows.
         //身份证正面照片
         private void sfz_z_img_Click(object sender, EventArgs e)
         {
             if (ob_FrmPic != null && !this.ob_FrmPic.IsDisposed)
             {
-                ob_FrmPic.Activate();
+                ob_FrmPic.Close();
             }
-            else if (ob_FrmPic == null || this.ob_FrmPic.IsDisposed)
+            if (ob_FrmPic == null || this.ob_FrmPic.IsDisposed)
             {
                 ob_FrmPic = new FrmPic("http://www.pichost.example/up_img/sfz_img/" + M_users_info.sfz_z_img);
                 ob_FrmPic.Show();
@@ -757,9 +758,9 @@ namespace lorvazo
         {
             if (ob_FrmPic != null && !this.ob_FrmPic.IsDisposed)
             {
-                ob_FrmPic.Activate();
+                ob_FrmPic.Close();
             }
-            else if (ob_FrmPic == null || this.ob_FrmPic.IsDisposed)
+            if (ob_FrmPic == null || this.ob_FrmPic.IsDisposed)
             {
                 ob_FrmPic = new FrmPic("http://www.pichost.example/up_img/sfz_img/" + M_users_info.sfz_f_img);
                 ob_FrmPic.Show();
@@ -774,9 +775,9 @@ namespace lorvazo
         {
             if (ob_FrmPic != null && !this.ob_FrmPic.IsDisposed)
             {
-                ob_FrmPic.Activate();
+                ob_FrmPic.Close();
             }
-            else if (ob_FrmPic == null || this.ob_FrmPic.IsDisposed)
+            if (ob_FrmPic == null || this.ob_FrmPic.IsDisposed)
             {
                 ob_FrmPic = new FrmPic("http://www.pichost.example/up_img/mjzx_img/" + M_users_info.mjzx_img);
                 ob_FrmPic.Show();
@@ -791,9 +792,9 @@ namespace lorvazo
         {
             if (ob_FrmPic != null && !this.ob_FrmPic.IsDisposed)
             {
-                ob_FrmPic.Activate();
+                ob_FrmPic.Close();
             }
-            else if (ob_FrmPic == null || this.ob_FrmPic.IsDisposed)
+            if (ob_FrmPic == null || this.ob_FrmPic.IsDisposed)
             {
                 ob_FrmPic = new FrmPic("http://www.pichost.example/up_img/hk_img/" + M_users_info.hk_img);
                 ob_FrmPic.Show();
@@ -809,9 +810,9 @@ namespace lorvazo
         {
             if (ob_FrmPic != null && !this.ob_FrmPic.IsDisposed)
             {
-                ob_FrmPic.Activate();
+                ob_FrmPic.Close();
             }
-            else if (ob_FrmPic == null || this.ob_FrmPic.IsDisposed)
+            if (ob_FrmPic == null || this.ob_FrmPic.IsDisposed)
             {
                 ob_FrmPic = new FrmPic("http://www.pichost.example/up_img/cft_img/" + M_users_info.cft_img);
                 ob_FrmPic.Show();
@@ -832,36 +833,36 @@ namespace lorvazo
         /// </summary>
         private void tgrz_Click(object sender, EventArgs e)
         {
-            M_users_info.zz_zfb = zz_zfb.Text;
-            if (zz_money.Text == "")
-            {
-                M_users_info.zz_money = 0;
-            }
-            else
-            {
-                M_users_info.zz_money = Convert.ToInt32(zz_money.Text);
-            }
-            M_users_info.zz_bzsm = zz_bzsm.Text;  
-            M_users_info.jsr = jsr.Text;
-            M_users_info.qtid = qtid.Text;
-            M_users_info.realname = realname.Text;
-            M_users_info.qq = qq.Text;
-            M_users_info.phone = phone.Text;
-            M_users_info.wangwang = wangwang.Text;
-            M_users_info.zfb = zfb.Text;
-            M_users_info.dpwz = dpwz.Text;
-            M_users_info.dz = realdz.Text;
-
-            M_users_info.lm = lm.Text;
-            M_users_info.sheng = sheng.Text;
-            M_users_info.dq = dq.Text;
-            M_users_info.qtname = nc.Text;
-
-            M_users_info.dongzuo = "7、新手须知";
-            
-            M_users_info.dongzuo_time = Convert.ToDateTime(dongzuo_time.Text.ToString());
             try
             {
+                M_users_info.zz_zfb = zz_zfb.Text;
+                if (zz_money.Text == "")
+                {
+                    M_users_info.zz_money = 0;
+                }
+                else
+                {
+                    M_users_info.zz_money = Convert.ToInt32(zz_money.Text);
+                }
+                M_users_info.zz_bzsm = zz_bzsm.Text;  
+                M_users_info.jsr = jsr.Text;
+                M_users_info.qtid = qtid.Text;
+                M_users_info.realname = realname.Text;
+                M_users_info.qq = qq.Text;
+                M_users_info.phone = phone.Text;
+                M_users_info.wangwang = wangwang.Text;
+                M_users_info.zfb = zfb.Text;
+                M_users_info.dpwz = dpwz.Text;
+                M_users_info.dz = realdz.Text;
+
+                M_users_info.lm = lm.Text;
+                M_users_info.sheng = sheng.Text;
+                M_users_info.dq = dq.Text;
+                M_users_info.qtname = nc.Text;
+
+                M_users_info.dongzuo = "7、新手须知";
+            
+                M_users_info.dongzuo_time = Convert.ToDateTime(dongzuo_time.Text.ToString());
                 B_users_info.Update(M_users_info);
                 MessageBox.Show("通过认证成功!");
             }
@@ -886,37 +887,37 @@ namespace lorvazo
                 MessageBox.Show("未通过原因必须填写！");
                 return;
             }
-            M_users_info.zz_zfb = zz_zfb.Text;
-            if (zz_money.Text == "")
-            {
-                M_users_info.zz_money = 0;
-            }
-            else
-            {
-                M_users_info.zz_money = Convert.ToInt32(zz_money.Text);
-            }
-            M_users_info.zz_bzsm = zz_bzsm.Text;  
-            M_users_info.jsr = jsr.Text;
-            M_users_info.qtid = qtid.Text;
-            M_users_info.realname = realname.Text;
-            M_users_info.qq = qq.Text;
-            M_users_info.phone = phone.Text;
-            M_users_info.wangwang = wangwang.Text;
-            M_users_info.zfb = zfb.Text;
-            M_users_info.dpwz = dpwz.Text;
-            M_users_info.dz = realdz.Text;
-
-            M_users_info.lm = lm.Text;
-            M_users_info.sheng = sheng.Text;
-            M_users_info.dq = dq.Text;
-            M_users_info.qtname = nc.Text;
-
-            M_users_info.dongzuo = dongzuo.Text;
-
-            M_users_info.dongzuo_time = Convert.ToDateTime(dongzuo_time.Text.ToString());
-            M_users_info.jg_msg = jg_msg.Text;
             try
             {
+                M_users_info.zz_zfb = zz_zfb.Text;
+                if (zz_money.Text == "")
+                {
+                    M_users_info.zz_money = 0;
+                }
+                else
+                {
+                    M_users_info.zz_money = Convert.ToInt32(zz_money.Text);
+                }
+                M_users_info.zz_bzsm = zz_bzsm.Text;  
+                M_users_info.jsr = jsr.Text;
+                M_users_info.qtid = qtid.Text;
+                M_users_info.realname = realname.Text;
+                M_users_info.qq = qq.Text;
+                M_users_info.phone = phone.Text;
+                M_users_info.wangwang = wangwang.Text;
+                M_users_info.zfb = zfb.Text;
+                M_users_info.dpwz = dpwz.Text;
+                M_users_info.dz = realdz.Text;
+
+                M_users_info.lm = lm.Text;
+                M_users_info.sheng = sheng.Text;
+                M_users_info.dq = dq.Text;
+                M_users_info.qtname = nc.Text;
+
+                M_users_info.dongzuo = dongzuo.Text;
+
+                M_users_info.dongzuo_time = Convert.ToDateTime(dongzuo_time.Text.ToString());
+                M_users_info.jg_msg = jg_msg.Text;
                 B_users_info.Update(M_users_info);
                 MessageBox.Show("设置成功!");
                 data_load();
@@ -932,36 +933,36 @@ namespace lorvazo
        
         private void btn_zltg_Click(object sender, EventArgs e)
         {
-            M_users_info.zz_zfb = zz_zfb.Text;
-            if (zz_money.Text == "")
-            {
-                M_users_info.zz_money = 0;
-            }
-            else
-            {
-                M_users_info.zz_money = Convert.ToInt32(zz_money.Text);
-            }
-            M_users_info.zz_bzsm = zz_bzsm.Text;
-            M_users_info.jsr = jsr.Text;
-            M_users_info.qtid = qtid.Text;
-            M_users_info.realname = realname.Text;
-            M_users_info.qq = qq.Text;
-            M_users_info.phone = phone.Text;
-            M_users_info.wangwang = wangwang.Text;
-            M_users_info.zfb = zfb.Text;
-            M_users_info.dpwz = dpwz.Text;
-            M_users_info.dz = realdz.Text;
-
-            M_users_info.lm = lm.Text;
-            M_users_info.sheng = sheng.Text;
-            M_users_info.dq = dq.Text;
-            M_users_info.qtname = nc.Text;
-
-            M_users_info.dongzuo = "6、QT名片和隐私设置";
-
-            M_users_info.dongzuo_time = Convert.ToDateTime(dongzuo_time.Text.ToString());
             try
             {
+                M_users_info.zz_zfb = zz_zfb.Text;
+                if (zz_money.Text == "")
+                {
+                    M_users_info.zz_money = 0;
+                }
+                else
+                {
+                    M_users_info.zz_money = Convert.ToInt32(zz_money.Text);
+                }
+                M_users_info.zz_bzsm = zz_bzsm.Text;
+                M_users_info.jsr = jsr.Text;
+                M_users_info.qtid = qtid.Text;
+                M_users_info.realname = realname.Text;
+                M_users_info.qq = qq.Text;
+                M_users_info.phone = phone.Text;
+                M_users_info.wangwang = wangwang.Text;
+                M_users_info.zfb = zfb.Text;
+                M_users_info.dpwz = dpwz.Text;
+                M_users_info.dz = realdz.Text;
+
+                M_users_info.lm = lm.Text;
+                M_users_info.sheng = sheng.Text;
+                M_users_info.dq = dq.Text;
+                M_users_info.qtname = nc.Text;
+
+                M_users_info.dongzuo = "6、QT名片和隐私设置";
+
+                M_users_info.dongzuo_time = Convert.ToDateTime(dongzuo_time.Text.ToString());
                 B_users_info.Update(M_users_info);
                 MessageBox.Show("资料审核成功!");
             }
@@ -988,8 +989,9 @@ namespace lorvazo
             if (dr == DialogResult.Yes)
             {
                 this.B_users_info.Delete(this.M_users_info.id);
-                string zh = "update users set useremail=@qtid,username=@qtid,userpassword=@qtid where qtid=@qtid";
-                SqlParameter[] parameters = { new SqlParameter("@qtid", (object)M_users_info.qtid ?? DBNull.Value) };
+                // The password is random, as the QTID is public.
+                string zh = "update users set useremail=@qtid,username=@qtid,userpassword=@userpassword where qtid=@qtid";
+                SqlParameter[] parameters = { new SqlParameter("@qtid", (object)M_users_info.qtid ?? DBNull.Value), new SqlParameter("@userpassword", Guid.NewGuid().ToString("N")) };
                 LTP.SQLServerDAL.DbHelperSQL.ExecuteSql(zh, parameters);
                 // Under Mono the focus must leave the tab before it is removed.
                 this.tab.Focus();

@@ -73,9 +73,10 @@ namespace lorvazo
         private void Do()
         {
             // The open-task grid is loaded before the user's own grid, and each load catches and
-            // reports its own errors, so a failure in the first does not stop the second.
-            dgv_xlrw_load();
-            dgv_myxlrw_load();
+            // reports its own errors, so a failure in the first does not stop the second. Both
+            // set the grids, so they run on the thread that made them.
+            dgv_xlrw.Invoke(new Action(dgv_xlrw_load));
+            dgv_myxlrw.Invoke(new Action(dgv_myxlrw_load));
         }
 
         //加载销量任务
@@ -125,7 +126,6 @@ namespace lorvazo
                     // pick out the user's own tasks.
                     if (dgv_xlrw.Rows[i].Cells[9].Value.ToString() ==CPublic.M_users.userName)
                     {
-                        MessageBox.Show(dgv_xlrw.Rows[i].Cells[0].Value.ToString());
                         dgv_xlrw.Rows[i].Cells[0].Value = "";
                     }
                 }      
@@ -244,7 +244,9 @@ namespace lorvazo
                 // are protected by their text, so they can never be closed this way.
                 if (_TabClick && tabControl1.SelectedTab.Text != "任务大厅" && tabControl1.SelectedTab.Text != "我的任务")
                 {
-                    this.tabControl1.TabPages.Remove(tabControl1.SelectedTab);
+                    TabPage closedPage = tabControl1.SelectedTab;
+                    this.tabControl1.TabPages.Remove(closedPage);
+                    closedPage.Dispose();
                 }
             }
         }
@@ -527,12 +529,16 @@ namespace lorvazo
                 }
 
             }
+            else
+            {
+                frm.Dispose();
+            }
         }
 
         private void btn_add_Click(object sender, EventArgs e)
         {
             // With id 0 the tab name is fixed, so repeated clicks reselect the one 添加任务 tab
-            // instead of opening more.
+            // instead of opening more; the form made for a repeated click is disposed.
             open_info("添加任务",0);
         }
 

@@ -45,8 +45,9 @@ namespace lorvazo.Tests
                 Ui.Get<TextBox>(form, "txt_qtid").Text = "10086";
                 var shown = Ui.Answer(() => Ui.Click(form, "btn_addqtid"));
                 Assert.Equal(new[] { "添加成功！" }, shown);
-                Assert.Equal("10086|10086|10086|10086|10086|10086|admin|1|0",
-                    Ui.Sql("select concat_ws('|', userpassword, useremail, userphone, referrer, qtname, qtid, gl, userlevel, userstatus) from users where username='10086'"));
+                Assert.Equal("10086|10086|10086|10086|10086|admin|1|0",
+                    Ui.Sql("select concat_ws('|', useremail, userphone, referrer, qtname, qtid, gl, userlevel, userstatus) from users where username='10086'"));
+                Assert.Equal(32, ((string)Ui.Sql("select userpassword from users where username='10086'")).Length);
                 Assert.Equal("10086", Ui.Get<DataGridView>(form, "dgv_qtid").Rows[0].Cells["qtid"].Value);
             }
         }

@@ -82,11 +82,12 @@ namespace lorvazo.Tests
         public void Each_picture_button_opens_one_FrmPic_with_its_address(string button, string path)
         {
             var info = Open(1);
+            Ui.Answer(() => Ui.Click(info, "cft_img"), DialogResult.OK);
+            var first = Ui.Get<FrmPic>(info, "ob_FrmPic");
             Ui.Answer(() => Ui.Click(info, button), DialogResult.OK);
             var pic = Ui.Get<FrmPic>(info, "ob_FrmPic");
             Assert.Equal("http://www.pichost.example/up_img/" + path, Ui.Get<PictureBox>(pic, "pic").ImageLocation);
-            Ui.Answer(() => Ui.Click(info, "cft_img"), DialogResult.OK);
-            Assert.Same(pic, Ui.Get<FrmPic>(info, "ob_FrmPic"));
+            Assert.True(first.IsDisposed);
             pic.Dispose();
             list.Dispose();
         }
@@ -124,6 +125,24 @@ namespace lorvazo.Tests
             list.Dispose();
         }
 
+        [Theory]
+        [InlineData("btn_zltg")]
+        [InlineData("tgrz")]
+        [InlineData("nopass")]
+        public void A_wrong_amount_or_step_time_is_reported_and_nothing_is_saved(string button)
+        {
+            var info = Open(1);
+            Ui.Get<RichTextBox>(info, "jg_msg").Text = "照片不清楚";
+            Ui.Get<TextBox>(info, "realname").Text = "张三丰";
+            Ui.Get<TextBox>(info, "zz_money").Text = "2百";
+            Assert.Equal(new[] { "通过时更新数据失败！" }, Ui.Answer(() => Ui.Click(info, button), DialogResult.OK));
+            Ui.Get<TextBox>(info, "zz_money").Text = "200";
+            Ui.Get<TextBox>(info, "dongzuo_time").Text = "";
+            Assert.Equal(new[] { "通过时更新数据失败！" }, Ui.Answer(() => Ui.Click(info, button), DialogResult.OK));
+            Assert.Equal("张24|300", Ui.Sql("select concat_ws('|', realname, zz_money) from users_info where qtid='1024'"));
+            list.Dispose();
+        }
+
         [Fact]
         public void Failing_needs_a_reason_then_saves_step_and_reason_and_reloads()
         {
@@ -158,7 +177,8 @@ namespace lorvazo.Tests
             var shown = Ui.Answer(() => Ui.Click(info, "btn_hs"));
             Assert.Equal(new[] { "確定要回收QTID吗？", "回收成功" }, shown);
             Assert.Equal(0L, Ui.Sql("select count(*) from users_info where qtid='1005'"));
-            Assert.Equal("1005|1005|1005", Ui.Sql("select concat_ws('|', useremail, username, userpassword) from users where qtid='1005'"));
+            Assert.Equal("1005|1005", Ui.Sql("select concat_ws('|', useremail, username) from users where qtid='1005'"));
+            Assert.Equal(32, ((string)Ui.Sql("select userpassword from users where qtid='1005'")).Length);
             Assert.Equal(1, tabs.TabCount);
             Assert.Equal("1025", dgv.Rows[0].Cells["qtid"].Value);
             Assert.Equal("1", Ui.Get<Label>(list, "lbl_page").Text);

@@ -80,6 +80,9 @@ namespace lorvazo.Tests
             Ui.Get<ComboBox>(form, "tscbPage").SelectedIndex = 2;
             Assert.Equal(5, dgv.RowCount);
             Assert.Equal(new[] { true, true, false, false }, Buttons());
+            Assert.Equal("3", Label("tslPage"));
+            Ui.Click(form, "btn_syy");
+            Assert.Equal("user24", Names()[0]);
             form.Dispose();
         }
 
@@ -161,6 +164,20 @@ namespace lorvazo.Tests
             Ui.Answer(() => Ui.Click(form, "update_users"));
             Assert.Equal("999|77", Ui.Sql("select userphone || '|' || usermoney from users where username='user44'"));
             Assert.Equal("13843", Ui.Sql("select userphone from users where username='user43'"));
+            form.Dispose();
+        }
+
+        [Fact]
+        public void Save_refuses_a_level_above_the_staff_members_own_and_saves_the_other_rows()
+        {
+            CPublic.M_users.userLevel = 3;
+            Open();
+            dgv.Rows[0].Cells["级别"].Value = 4;
+            dgv.Rows[1].Cells["级别"].Value = 3;
+            Tick(0, 1);
+            var shown = Ui.Answer(() => Ui.Click(form, "update_users"));
+            Assert.Equal(new[] { "共选择2条,你要修改保存这些数据吗？", "用户user44的级别不能高于你的级别！" }, shown);
+            Assert.Equal("2,3", Ui.Sql("select string_agg(userlevel::text, ',' order by id desc) from users where username in ('user44', 'user43')"));
             form.Dispose();
         }
 

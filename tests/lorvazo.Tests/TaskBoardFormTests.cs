@@ -105,7 +105,7 @@ namespace lorvazo.Tests
             Thread.Sleep(1100);
             shown = Ui.Answer(() => Ui.Click(board, "btn_sx"), DialogResult.OK);
             Assert.Contains("8", Ids("dgv_xlrw"));
-            Assert.DoesNotContain(shown, m => m.StartsWith("访问超时"));
+            Assert.Empty(shown);
             board.Dispose();
         }
 
