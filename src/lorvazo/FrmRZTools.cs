@@ -20,7 +20,7 @@ namespace lorvazo
         {
             // Empty text, or text that ValidationRegex.ValidteData rejects, stops here before any
             // database call.
-            if (txt_qtid.Text == "" || !ValidationRegex.ValidteData(txt_qtid.Text.ToString()))
+            if (txt_qtid.Text == "" || !ValidationRegex.ValidteData(txt_qtid.Text))
             {
                 MessageBox.Show("请正确填写QT编号！");
                 return;
@@ -55,17 +55,17 @@ namespace lorvazo
                     users.loginTime = DateTime.Now;
                     users.mac = "";
                     users.online =false;
-                    users.QTID = txt_qtid.Text.ToString();
-                    users.QTName = txt_qtid.Text.ToString();
+                    users.QTID = txt_qtid.Text;
+                    users.QTName = txt_qtid.Text;
                     users.RTime = DateTime.Now;
                     users.RWNum = 0;
-                    users.Referrer = txt_qtid.Text.ToString();
-                    users.userEmail = txt_qtid.Text.ToString();
+                    users.Referrer = txt_qtid.Text;
+                    users.userEmail = txt_qtid.Text;
                     users.userLevel = 1;
                     users.userMoney = 0;
-                    users.userName = txt_qtid.Text.ToString();
+                    users.userName = txt_qtid.Text;
                     users.userPassword = Guid.NewGuid().ToString("N");
-                    users.userPhone = txt_qtid.Text.ToString();
+                    users.userPhone = txt_qtid.Text;
                     users.userStatus = 0;
                     users.WCRWNum = 0;
 

@@ -35,7 +35,7 @@ namespace lorvazo
             po.BackgroundWork = new System.Action(Do);
             po.BackgroundWorkerCompleted += new EventHandler<waiting.BackgroundWorkerEventArgs>(process_BackgroundWorkerCompleted);
             // Do hands upPage to this window's thread, which needs the window's handle.
-            IntPtr handle = this.Handle;
+            _ = this.Handle;
             po.Start();
 
         }
@@ -64,7 +64,7 @@ namespace lorvazo
         }
         public void upPage(DataGridView dgv)
         {
-            if (Convert.ToInt32(CPublic.M_users.userLevel) > 3)
+            if (CPublic.M_users.userLevel > 3)
             {
                 sql_str = " userLevel<6 " + cx_str;
                 zd_str = " userStatus as 状态,username as 用户名,useremail as 邮箱, userphone as 电话,qtname as QT名称,qtid as QTID,userlevel as 级别,usermoney as 金币";
@@ -382,13 +382,13 @@ namespace lorvazo
                             string qtid = dgv.Rows[i].Cells["QTID"].Value.ToString();
                             int level = int.Parse(dgv.Rows[i].Cells["级别"].Value.ToString());
                             string update_str = "";
-                            if (level > Convert.ToInt32(CPublic.M_users.userLevel))
+                            if (level > CPublic.M_users.userLevel)
                             {
                                 MessageBox.Show("用户" + user + "的级别不能高于你的级别！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 continue;
                             }
 
-                            if (Convert.ToInt32(CPublic.M_users.userLevel) > 3)
+                            if (CPublic.M_users.userLevel > 3)
                             {
                                 update_str = "update users set userstatus=" + s + ",";
                                 update_str += "useremail='" + em.Replace("'", "''") + "',";
@@ -537,17 +537,17 @@ namespace lorvazo
 
         private void tscbPage_SelectedIndexChanged(object sender, EventArgs e)
         {
-            page = int.Parse(tscbPage.Text.ToString());
+            page = int.Parse(tscbPage.Text);
             tslPage.Text = page.ToString();
-            start = (count * (int.Parse(tscbPage.Text.ToString()) - 1)) + 1;
-            if (int.Parse(tscbPage.Text.ToString()) == pageall)
+            start = (count * (int.Parse(tscbPage.Text) - 1)) + 1;
+            if (int.Parse(tscbPage.Text) == pageall)
             {
                 btn_sy.Enabled = true;
                 btn_syy.Enabled = true;
                 btn_xyy.Enabled = false;
                 btn_wy.Enabled = false;
             }//如果就要最后一页时，最后两个按钮为禁用状态
-            else if (int.Parse(tscbPage.Text.ToString()) < pageall && int.Parse(tscbPage.Text.ToString()) > 1)
+            else if (int.Parse(tscbPage.Text) < pageall && int.Parse(tscbPage.Text) > 1)
             {
                 btn_sy.Enabled = true;
                 btn_syy.Enabled = true;
@@ -561,7 +561,7 @@ namespace lorvazo
                 btn_xyy.Enabled = true;
                 btn_wy.Enabled = true;
             }
-            dgv.DataSource = D_users.GetListByPage(zd_str, sql_str, "", start, count * int.Parse(tscbPage.Text.ToString())).Tables[0];
+            dgv.DataSource = D_users.GetListByPage(zd_str, sql_str, "", start, count * int.Parse(tscbPage.Text)).Tables[0];
         }
 
         private void btn_editpwd_Click(object sender, EventArgs e)
@@ -707,15 +707,12 @@ namespace lorvazo
 
                 objConn.Open();
                 System.Data.OleDb.OleDbCommand objCmd = objConn.CreateCommand();
-                objCmd.CommandText = string.Format(" select * from [sheet1$]");
+                objCmd.CommandText = " select * from [sheet1$]";
                 System.Data.OleDb.OleDbDataReader dr = objCmd.ExecuteReader();
                 while (dr.Read())
                 {
                     s = dr[5].ToString();
-                    dr[8].ToString();
-
                     tel = dr[10].ToString();
-                    dr[11].ToString();
                     if (s.IndexOf("→") > 0)
                     {
                         qtid = s.Substring(0, s.IndexOf("→")).Trim();
@@ -724,7 +721,7 @@ namespace lorvazo
                             user = s.Substring(s.IndexOf("【") + 1, s.IndexOf("】") - s.IndexOf("【") - 1);
                             try
                             {
-                                model.Remark = dr[1].ToString(); ;
+                                model.Remark = dr[1].ToString();
                                 model.Address = "";
                                 model.DZTime = DateTime.Now;
                                 model.Manager = "";
@@ -781,11 +778,11 @@ namespace lorvazo
                                 model1.zz_bzsm = "";
                                 try
                                 {
-                                    model1.zz_money =Convert.ToInt32( dr[4].ToString()); ;
+                                    model1.zz_money =Convert.ToInt32( dr[4].ToString());
                                 }
                                 catch (Exception)
                                 {
-                                    model1.zz_money = 0; ;
+                                    model1.zz_money = 0;
                                 }
                                 model1.zz_zfb = "";
                                 b_info.Add(model1);

@@ -611,8 +611,8 @@ namespace lorvazo
             this.PerformLayout();
         }
 
-        private TabControl tab = new TabControl();
-        FrmRZUser fmrzusers=new FrmRZUser();
+        private TabControl tab;
+        FrmRZUser fmrzusers;
 
         Membership.Model.users_info M_users_info = new Membership.Model.users_info();
         JTS.BLL.users_info B_users_info = new JTS.BLL.users_info();
@@ -862,7 +862,7 @@ namespace lorvazo
 
                 M_users_info.dongzuo = "7、新手须知";
             
-                M_users_info.dongzuo_time = Convert.ToDateTime(dongzuo_time.Text.ToString());
+                M_users_info.dongzuo_time = Convert.ToDateTime(dongzuo_time.Text);
                 B_users_info.Update(M_users_info);
                 MessageBox.Show("通过认证成功!");
             }
@@ -916,7 +916,7 @@ namespace lorvazo
 
                 M_users_info.dongzuo = dongzuo.Text;
 
-                M_users_info.dongzuo_time = Convert.ToDateTime(dongzuo_time.Text.ToString());
+                M_users_info.dongzuo_time = Convert.ToDateTime(dongzuo_time.Text);
                 M_users_info.jg_msg = jg_msg.Text;
                 B_users_info.Update(M_users_info);
                 MessageBox.Show("设置成功!");
@@ -962,7 +962,7 @@ namespace lorvazo
 
                 M_users_info.dongzuo = "6、QT名片和隐私设置";
 
-                M_users_info.dongzuo_time = Convert.ToDateTime(dongzuo_time.Text.ToString());
+                M_users_info.dongzuo_time = Convert.ToDateTime(dongzuo_time.Text);
                 B_users_info.Update(M_users_info);
                 MessageBox.Show("资料审核成功!");
             }
@@ -991,7 +991,7 @@ namespace lorvazo
                 this.B_users_info.Delete(this.M_users_info.id);
                 // The password is random, as the QTID is public.
                 string zh = "update users set useremail=@qtid,username=@qtid,userpassword=@userpassword where qtid=@qtid";
-                SqlParameter[] parameters = { new SqlParameter("@qtid", (object)M_users_info.qtid ?? DBNull.Value), new SqlParameter("@userpassword", Guid.NewGuid().ToString("N")) };
+                SqlParameter[] parameters = { new SqlParameter("@qtid", M_users_info.qtid), new SqlParameter("@userpassword", Guid.NewGuid().ToString("N")) };
                 LTP.SQLServerDAL.DbHelperSQL.ExecuteSql(zh, parameters);
                 // Under Mono the focus must leave the tab before it is removed.
                 this.tab.Focus();

@@ -29,8 +29,8 @@ namespace lorvazo
             InitializeComponent();
             // Mono rebinds a grid when its handle is created, which drops the hidden 账号 column:
             // create both handles before the grids are loaded.
-            IntPtr handle = dgv_xlrw.Handle;
-            handle = dgv_myxlrw.Handle;
+            _ = dgv_xlrw.Handle;
+            _ = dgv_myxlrw.Handle;
             // The operator is set up completely, with message, work delegate and completion
             // handler, before Start is called.
             waiting.ProcessOperator po = new waiting.ProcessOperator();
@@ -199,9 +199,7 @@ namespace lorvazo
                     _TabRect.Height = CLOSE_SIZE;
                     e.Graphics.DrawRectangle(_LinePen, _TabRect);
                 }
-                Color _ForeColor = (e.State == DrawItemState.Selected) ? Color.White : Color.White;
-
-                using (Brush _XBrush = new SolidBrush(_ForeColor))
+                using (Brush _XBrush = new SolidBrush(Color.White))
                 {
                     e.Graphics.FillRectangle(_XBrush, _TabRect);
                 }
@@ -227,9 +225,6 @@ namespace lorvazo
         {
             if (e.Button == MouseButtons.Left)
             {
-                int _X = e.X;
-                int _Y = e.Y;
-
                 // Only the selected tab's box is tested, using the same offset and size as the
                 // drawing code so the clickable area matches the drawn box.
                 Rectangle _TabRect = tabControl1.GetTabRect(tabControl1.SelectedIndex);
@@ -239,7 +234,7 @@ namespace lorvazo
                 _TabRect.Height = CLOSE_SIZE;
 
                 //See if the button is clicked
-                bool _TabClick = (_X > _TabRect.X && _X < _TabRect.Right && _Y > _TabRect.Y && _Y < _TabRect.Bottom);
+                bool _TabClick = (e.X > _TabRect.X && e.X < _TabRect.Right && e.Y > _TabRect.Y && e.Y < _TabRect.Bottom);
                 // Strict comparisons leave the box border outside the hit area; the two fixed tabs
                 // are protected by their text, so they can never be closed this way.
                 if (_TabClick && tabControl1.SelectedTab.Text != "任务大厅" && tabControl1.SelectedTab.Text != "我的任务")
