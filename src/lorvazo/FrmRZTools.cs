@@ -88,16 +88,15 @@ namespace lorvazo
         {
             string fldName = "";
             string  where= "";
-            string Group = "";
+            string orderby = "";
            
             fldName = " id, qtid,userphone as 手机,userEmail as QQ邮箱,gl as 接待人 ";
             where = " userEmail=qtid ";//取出20个会员
-            // Although named Group, this string is passed as the sort expression, so the highest
-            // qtid values come first.
-            Group = " qtid desc";
+            // The highest qtid values come first.
+            orderby = " qtid desc";
 
             // Page 1 with a size of 20 yields at most the first twenty matching rows.
-            int pageCurrent = 20;
+            int pageSize = 20;
             
             try
             {
@@ -106,7 +105,7 @@ namespace lorvazo
                 // Only the first table of the returned DataSet is bound to the grid.
                 // Mono throws when a grid with its add-new row is bound again while it sizes by displayed cells.
                 this.dgv_qtid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.None;
-                this.dgv_qtid.DataSource =DU.GetListByPage(fldName,where,Group, 1, pageCurrent ).Tables[0];
+                this.dgv_qtid.DataSource =DU.GetListByPage(fldName,where,orderby, 1, pageSize ).Tables[0];
                 this.dgv_qtid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.DisplayedCells;
             }
             catch (Exception ex)

@@ -45,7 +45,7 @@ namespace lorvazo
         /// DrawItem is raised only in an owner-draw mode, so DrawMode must be set before the
         /// handlers matter; the padding of CLOSE_SIZE widens each tab to leave room for the box.
         /// </summary>
-        private void FrmXLRW_Load(object sender, EventArgs e)
+        private void TaskBoardForm_Load(object sender, EventArgs e)
         {
          
             //美化tabControl的关闭
@@ -205,17 +205,17 @@ namespace lorvazo
                 }
 
                 //Draw an X
-                using (Pen _RedPen = new Pen(Color.Black))
+                using (Pen _BlackPen = new Pen(Color.Black))
                 {
                     // Both diagonals are inset 3 px from the box corners, so in a 10 px box each
                     // line runs from +3 to +7.
                     Point _Point1 = new Point(_TabRect.X + 3, _TabRect.Y + 3);
                     Point _Point2 = new Point(_TabRect.X + _TabRect.Width - 3, _TabRect.Y + _TabRect.Height - 3);
-                    e.Graphics.DrawLine(_RedPen, _Point1, _Point2);
+                    e.Graphics.DrawLine(_BlackPen, _Point1, _Point2);
 
                     Point _Point3 = new Point(_TabRect.X + 3, _TabRect.Y + _TabRect.Height - 3);
                     Point _Point4 = new Point(_TabRect.X + _TabRect.Width - 3, _TabRect.Y + 3);
-                    e.Graphics.DrawLine(_RedPen, _Point3, _Point4);
+                    e.Graphics.DrawLine(_BlackPen, _Point3, _Point4);
                 }
             }
             catch (Exception)
@@ -427,7 +427,7 @@ namespace lorvazo
             this.Name = "TaskBoardForm";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "销量任务";
-            this.Load += new System.EventHandler(this.FrmXLRW_Load);
+            this.Load += new System.EventHandler(this.TaskBoardForm_Load);
             this.tabControl1.ResumeLayout(false);
             this.tp_xlrwdt.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.dgv_xlrw)).EndInit();
