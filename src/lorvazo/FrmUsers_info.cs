@@ -732,95 +732,79 @@ namespace lorvazo
             }
 
         }
+
+        /// <summary>
+        /// 把界面上的资料写回M_users_info，认证步骤为step
+        /// </summary>
+        private void copy_form_to_model(string step)
+        {
+            M_users_info.zz_zfb = zz_zfb.Text;
+            if (zz_money.Text == "")
+            {
+                M_users_info.zz_money = 0;
+            }
+            else
+            {
+                M_users_info.zz_money = Convert.ToInt32(zz_money.Text);
+            }
+            M_users_info.zz_bzsm = zz_bzsm.Text;
+            M_users_info.jsr = jsr.Text;
+            M_users_info.qtid = qtid.Text;
+            M_users_info.realname = realname.Text;
+            M_users_info.qq = qq.Text;
+            M_users_info.phone = phone.Text;
+            M_users_info.wangwang = wangwang.Text;
+            M_users_info.zfb = zfb.Text;
+            M_users_info.dpwz = dpwz.Text;
+            M_users_info.dz = realdz.Text;
+
+            M_users_info.lm = lm.Text;
+            M_users_info.sheng = sheng.Text;
+            M_users_info.dq = dq.Text;
+            M_users_info.qtname = nc.Text;
+
+            M_users_info.dongzuo = step;
+
+            M_users_info.dongzuo_time = Convert.ToDateTime(dongzuo_time.Text);
+        }
         #endregion
 
         #region 显示图片
         // One viewer is open at a time: an open one is closed, so that the clicked picture shows.
-        //身份证正面照片
-        private void sfz_z_img_Click(object sender, EventArgs e)
+        private void show_pic(string url)
         {
             if (ob_FrmPic != null && !this.ob_FrmPic.IsDisposed)
             {
                 ob_FrmPic.Close();
             }
-            if (ob_FrmPic == null || this.ob_FrmPic.IsDisposed)
-            {
-                ob_FrmPic = new FrmPic("http://www.pichost.example/up_img/sfz_img/" + M_users_info.sfz_z_img);
-                ob_FrmPic.Show();
-            }
-            else
-            {
-                ob_FrmPic.Activate();
-            }
+            ob_FrmPic = new FrmPic(url);
+            ob_FrmPic.Show();
+        }
+        //身份证正面照片
+        private void sfz_z_img_Click(object sender, EventArgs e)
+        {
+            show_pic("http://www.pichost.example/up_img/sfz_img/" + M_users_info.sfz_z_img);
         }
         //身份证反面照片
         private void sfz_f_img_Click(object sender, EventArgs e)
         {
-            if (ob_FrmPic != null && !this.ob_FrmPic.IsDisposed)
-            {
-                ob_FrmPic.Close();
-            }
-            if (ob_FrmPic == null || this.ob_FrmPic.IsDisposed)
-            {
-                ob_FrmPic = new FrmPic("http://www.pichost.example/up_img/sfz_img/" + M_users_info.sfz_f_img);
-                ob_FrmPic.Show();
-            }
-            else
-            {
-                ob_FrmPic.Activate();
-            }
+            show_pic("http://www.pichost.example/up_img/sfz_img/" + M_users_info.sfz_f_img);
         }
         //卖家中心截图
         private void mjzx_img_Click(object sender, EventArgs e)
         {
-            if (ob_FrmPic != null && !this.ob_FrmPic.IsDisposed)
-            {
-                ob_FrmPic.Close();
-            }
-            if (ob_FrmPic == null || this.ob_FrmPic.IsDisposed)
-            {
-                ob_FrmPic = new FrmPic("http://www.pichost.example/up_img/mjzx_img/" + M_users_info.mjzx_img);
-                ob_FrmPic.Show();
-            }
-            else
-            {
-                ob_FrmPic.Activate();
-            }
+            show_pic("http://www.pichost.example/up_img/mjzx_img/" + M_users_info.mjzx_img);
         }
         //汇款截图
         private void hk_img_Click(object sender, EventArgs e)
         {
-            if (ob_FrmPic != null && !this.ob_FrmPic.IsDisposed)
-            {
-                ob_FrmPic.Close();
-            }
-            if (ob_FrmPic == null || this.ob_FrmPic.IsDisposed)
-            {
-                ob_FrmPic = new FrmPic("http://www.pichost.example/up_img/hk_img/" + M_users_info.hk_img);
-                ob_FrmPic.Show();
-            }
-            else
-            {
-                ob_FrmPic.Activate();
-            }
+            show_pic("http://www.pichost.example/up_img/hk_img/" + M_users_info.hk_img);
         }
 
         //财付通截图
         private void cft_img_Click(object sender, EventArgs e)
         {
-            if (ob_FrmPic != null && !this.ob_FrmPic.IsDisposed)
-            {
-                ob_FrmPic.Close();
-            }
-            if (ob_FrmPic == null || this.ob_FrmPic.IsDisposed)
-            {
-                ob_FrmPic = new FrmPic("http://www.pichost.example/up_img/cft_img/" + M_users_info.cft_img);
-                ob_FrmPic.Show();
-            }
-            else
-            {
-                ob_FrmPic.Activate();
-            }
+            show_pic("http://www.pichost.example/up_img/cft_img/" + M_users_info.cft_img);
         }
         #endregion
 
@@ -835,34 +819,7 @@ namespace lorvazo
         {
             try
             {
-                M_users_info.zz_zfb = zz_zfb.Text;
-                if (zz_money.Text == "")
-                {
-                    M_users_info.zz_money = 0;
-                }
-                else
-                {
-                    M_users_info.zz_money = Convert.ToInt32(zz_money.Text);
-                }
-                M_users_info.zz_bzsm = zz_bzsm.Text;  
-                M_users_info.jsr = jsr.Text;
-                M_users_info.qtid = qtid.Text;
-                M_users_info.realname = realname.Text;
-                M_users_info.qq = qq.Text;
-                M_users_info.phone = phone.Text;
-                M_users_info.wangwang = wangwang.Text;
-                M_users_info.zfb = zfb.Text;
-                M_users_info.dpwz = dpwz.Text;
-                M_users_info.dz = realdz.Text;
-
-                M_users_info.lm = lm.Text;
-                M_users_info.sheng = sheng.Text;
-                M_users_info.dq = dq.Text;
-                M_users_info.qtname = nc.Text;
-
-                M_users_info.dongzuo = "7、新手须知";
-            
-                M_users_info.dongzuo_time = Convert.ToDateTime(dongzuo_time.Text);
+                copy_form_to_model("7、新手须知");
                 B_users_info.Update(M_users_info);
                 MessageBox.Show("通过认证成功!");
             }
@@ -889,34 +846,7 @@ namespace lorvazo
             }
             try
             {
-                M_users_info.zz_zfb = zz_zfb.Text;
-                if (zz_money.Text == "")
-                {
-                    M_users_info.zz_money = 0;
-                }
-                else
-                {
-                    M_users_info.zz_money = Convert.ToInt32(zz_money.Text);
-                }
-                M_users_info.zz_bzsm = zz_bzsm.Text;  
-                M_users_info.jsr = jsr.Text;
-                M_users_info.qtid = qtid.Text;
-                M_users_info.realname = realname.Text;
-                M_users_info.qq = qq.Text;
-                M_users_info.phone = phone.Text;
-                M_users_info.wangwang = wangwang.Text;
-                M_users_info.zfb = zfb.Text;
-                M_users_info.dpwz = dpwz.Text;
-                M_users_info.dz = realdz.Text;
-
-                M_users_info.lm = lm.Text;
-                M_users_info.sheng = sheng.Text;
-                M_users_info.dq = dq.Text;
-                M_users_info.qtname = nc.Text;
-
-                M_users_info.dongzuo = dongzuo.Text;
-
-                M_users_info.dongzuo_time = Convert.ToDateTime(dongzuo_time.Text);
+                copy_form_to_model(dongzuo.Text);
                 M_users_info.jg_msg = jg_msg.Text;
                 B_users_info.Update(M_users_info);
                 MessageBox.Show("设置成功!");
@@ -935,34 +865,7 @@ namespace lorvazo
         {
             try
             {
-                M_users_info.zz_zfb = zz_zfb.Text;
-                if (zz_money.Text == "")
-                {
-                    M_users_info.zz_money = 0;
-                }
-                else
-                {
-                    M_users_info.zz_money = Convert.ToInt32(zz_money.Text);
-                }
-                M_users_info.zz_bzsm = zz_bzsm.Text;
-                M_users_info.jsr = jsr.Text;
-                M_users_info.qtid = qtid.Text;
-                M_users_info.realname = realname.Text;
-                M_users_info.qq = qq.Text;
-                M_users_info.phone = phone.Text;
-                M_users_info.wangwang = wangwang.Text;
-                M_users_info.zfb = zfb.Text;
-                M_users_info.dpwz = dpwz.Text;
-                M_users_info.dz = realdz.Text;
-
-                M_users_info.lm = lm.Text;
-                M_users_info.sheng = sheng.Text;
-                M_users_info.dq = dq.Text;
-                M_users_info.qtname = nc.Text;
-
-                M_users_info.dongzuo = "6、QT名片和隐私设置";
-
-                M_users_info.dongzuo_time = Convert.ToDateTime(dongzuo_time.Text);
+                copy_form_to_model("6、QT名片和隐私设置");
                 B_users_info.Update(M_users_info);
                 MessageBox.Show("资料审核成功!");
             }
